@@ -1,0 +1,155 @@
+using System;
+using System.Windows;
+using System.Windows.Media;
+using FenlevioAutomation.ConnectedComponentsWorkbench.Micro800DeviceDetailsWinFormGUI;
+using System.Windows.Forms.Integration;
+using System.Diagnostics.CodeAnalysis;
+using System.Windows.Controls;
+using System.Windows.Data;
+using System.Globalization;
+using System.Linq;
+using System.CodeDom.Compiler;
+
+namespace TELVEVIO.CCW.Micro800DeviceView
+{
+    /// <summary>
+    /// Interaction logic for DeviceView.xaml
+    /// </summary>
+    [SuppressMessage("Microsoft.Design", "CA1001:TypesThatOwnDisposableFieldsShouldBeDisposable",
+        Justification = "Cannot dispose as it is always reused")]
+    public partial class DeviceView
+    {
+        private readonly Micro800ConfigPropertiesCtrl micro800PropertiesCtrl;
+
+        #region Ctor
+        ///<summary>
+       /// Class used for display the device view page
+       ///</summary>
+        public DeviceView()
+        {
+            InitializeComponent();
+            DataContext = this;
+            var deviceDiagram = new Micro800ConfigOverview();
+            this.DeviceGraphicFormsHost.Child = deviceDiagram;
+            deviceDiagram.Visible = true;
+
+            micro800PropertiesCtrl = new Micro800ConfigPropertiesCtrl { AutoScroll = false };
+            this.DeviceConfigurationFormsHost.Child = micro800PropertiesCtrl;
+            
+            ToolTipService.ShowOnDisabledProperty.OverrideMetadata(typeof(Control), new FrameworkPropertyMetadata(true)); 
+        }
+        #endregion
+
+        public void ChangeConnectBtnFocus()
+        {
+            if (micro800PropertiesCtrl != null)
+                micro800PropertiesCtrl.ChangeConnectBtnFocus();
+        }
+
+        ///<summary>
+        /// Used to update the property for graphic view.
+        ///</summary>
+        public void UpdateShowDeviceGraphics()
+        {
+            DeviceHeaderUserControl.RefreshShowDeviceGraphics();
+        }
+
+        public System.Windows.Forms.Control GetCurrentFeaturePageControl()
+        {
+            return micro800PropertiesCtrl.FeaturePageCtrl;
+        }
+
+        #region Event Handling
+
+        ///<summary>
+        /// Adjust the layout content after the user control is expanded. 
+        ///</summary>
+        private void DeviceViewExpander_OnExpanded(object sender, RoutedEventArgs e)
+        {
+            GraphicRow.Height = new GridLength(1, GridUnitType.Star);
+            DeviceHeaderUserControl.ShowDeviceGraphics = true;
+        }
+
+        ///<summary>
+        /// Adjust the layout content after the user control is collapsed. 
+        ///</summary>
+        private void DeviceViewExpander_OnCollapsed(object sender, RoutedEventArgs e)
+        {
+            GraphicRow.Height = new GridLength(1, GridUnitType.Auto);
+            DeviceHeaderUserControl.ShowDeviceGraphics = false;
+        }
+
+        ///<summary>
+        /// Expand/collapse and layout content while the user control has been loaded.
+        ///</summary>
+        private void DeviceViewExpander_OnLoaded(object sender, RoutedEventArgs e)
+        {
+            bool isExpanded = DeviceHeaderUserControl.ShowDeviceGraphics;
+            DeviceViewExpander.IsExpanded = isExpanded;
+            // Start sizing to fill and configuration pane with graphics pane collapsed
+            GraphicRow.Height = new GridLength(1, DeviceViewExpander.IsExpanded ? GridUnitType.Star : GridUnitType.Auto);
+        }
+
+        ///<summary>
+        /// Hide the view while it is unloaded.
+        ///</summary>
+        private void DeviceView_OnUnloaded(object sender, RoutedEventArgs e)
+        {
+            this.Visibility = Visibility.Collapsed;
+        }
+
+        ///<summary>
+        /// Show the view once it is loaded.
+        ///</summary>
+        private void DeviceView_OnLoaded(object sender, RoutedEventArgs e)
+        {
+            this.Visibility = Visibility.Visible;
+        }
+
+        #endregion
+
+    }
+
+    public class ModeToBackgroundConverter : IMultiValueConverter
+    {
+        private Color DEFAULT_COLOR = (Color)ColorConverter.ConvertFromString("#D3D3D3");
+        private Color SELECTED_COLOR = (Color)ColorConverter.ConvertFromString("#52D468");
+
+        public object Convert(object[] values, Type targetType, object parameter, System.Globalization.CultureInfo culture)
+        {
+            if (values != null && values.Count() > 1)
+            {
+                bool isSelected = values[0] is bool ? (bool)values[0] : false;
+                bool isRunMode = values[1] is bool ? (bool)values[1] : false;
+                bool isOnline = values[2] is bool ? (bool)values[2] : false;
+                bool connectionInProgress = values[3] is bool ? (bool)values[3] : false;
+                bool disconnectionInProgress = values[4] is bool ? (bool)values[4] : false;
+                if (isSelected && isRunMode && !isOnline && !connectionInProgress && !disconnectionInProgress)
+                {
+                    return ColorOrBrush(SELECTED_COLOR, targetType);
+                }
+            }
+            return ColorOrBrush(DEFAULT_COLOR, targetType);
+        }
+
+        private object ColorOrBrush(Color c, Type targetType)
+        {
+            if (targetType == typeof(System.Windows.Media.Color))
+            {
+                return c;
+            }
+            else if (targetType == typeof(System.Windows.Media.Brush))
+            {
+                return new SolidColorBrush(c);
+            }
+
+            // Not the right type of color; return null.
+            return null;
+        }
+
+        public object[] ConvertBack(object value, Type[] targetTypes, object parameter, CultureInfo culture)
+        {
+            throw new NotSupportedException();
+        }
+    }
+}
