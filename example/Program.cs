@@ -12,7 +12,12 @@ namespace TELVEVIO.CCW.Micro800DeviceView.Example
         public static void Main()
         {
             Application application = new Application();
-            DeviceView deviceView = new DeviceView();
+            DeviceView deviceView = new DeviceView
+            {
+                DisplayConfigurationHeaderText = "Configuration",
+                IsSelected = true,
+                IsRunMode = true
+            };
             application.Run(new Window { Title = "Micro800 device view", Content = deviceView });
         }
     }

@@ -40,6 +40,94 @@ namespace TELVEVIO.CCW.Micro800DeviceView
         }
         #endregion
 
+        #region Properties
+
+        public static readonly DependencyProperty IsSelectedProperty =
+            DependencyProperty.Register("IsSelected", typeof(bool), typeof(DeviceView));
+
+        ///<summary>
+        /// Whether the controller is selected.
+        ///</summary>
+        public bool IsSelected
+        {
+            get { return (bool)GetValue(IsSelectedProperty); }
+            set { SetValue(IsSelectedProperty, value); }
+        }
+
+        public static readonly DependencyProperty IsRunModeProperty =
+            DependencyProperty.Register("IsRunMode", typeof(bool), typeof(DeviceView));
+
+        ///<summary>
+        /// Whether the controller is in Run mode.
+        ///</summary>
+        public bool IsRunMode
+        {
+            get { return (bool)GetValue(IsRunModeProperty); }
+            set { SetValue(IsRunModeProperty, value); }
+        }
+
+        public static readonly DependencyProperty IsOnlineProperty =
+            DependencyProperty.Register("IsOnline", typeof(bool), typeof(DeviceView));
+
+        ///<summary>
+        /// Whether the workbench is online with the controller.
+        ///</summary>
+        public bool IsOnline
+        {
+            get { return (bool)GetValue(IsOnlineProperty); }
+            set { SetValue(IsOnlineProperty, value); }
+        }
+
+        public static readonly DependencyProperty ConnectInProgressProperty =
+            DependencyProperty.Register("ConnectInProgress", typeof(bool), typeof(DeviceView));
+
+        ///<summary>
+        /// Whether a connection to the controller is in progress.
+        ///</summary>
+        public bool ConnectInProgress
+        {
+            get { return (bool)GetValue(ConnectInProgressProperty); }
+            set { SetValue(ConnectInProgressProperty, value); }
+        }
+
+        public static readonly DependencyProperty DisconnectInProgressProperty =
+            DependencyProperty.Register("DisconnectInProgress", typeof(bool), typeof(DeviceView));
+
+        ///<summary>
+        /// Whether a disconnection from the controller is in progress.
+        ///</summary>
+        public bool DisconnectInProgress
+        {
+            get { return (bool)GetValue(DisconnectInProgressProperty); }
+            set { SetValue(DisconnectInProgressProperty, value); }
+        }
+
+        public static readonly DependencyProperty DisplayConfigurationHeaderTextProperty =
+            DependencyProperty.Register("DisplayConfigurationHeaderText", typeof(string), typeof(DeviceView));
+
+        ///<summary>
+        /// The text of the expander header.
+        ///</summary>
+        public string DisplayConfigurationHeaderText
+        {
+            get { return (string)GetValue(DisplayConfigurationHeaderTextProperty); }
+            set { SetValue(DisplayConfigurationHeaderTextProperty, value); }
+        }
+
+        public static readonly DependencyProperty FullScreenImageSourceProperty =
+            DependencyProperty.Register("FullScreenImageSource", typeof(ImageSource), typeof(DeviceView));
+
+        ///<summary>
+        /// The image shown over the header and the graphic.
+        ///</summary>
+        public ImageSource FullScreenImageSource
+        {
+            get { return (ImageSource)GetValue(FullScreenImageSourceProperty); }
+            set { SetValue(FullScreenImageSourceProperty, value); }
+        }
+
+        #endregion
+
         public void ChangeConnectBtnFocus()
         {
             if (micro800PropertiesCtrl != null)
