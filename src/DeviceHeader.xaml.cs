@@ -48,8 +48,7 @@ namespace TELVEVIO.CCW.Micro800DeviceView
         private void ControllerPathButton_OnClick(object sender, RoutedEventArgs e)
         {
             ConnectionPathWindow connectionPathWindow = new ConnectionPathWindow(new ConnectionPathViewModel());
-            WindowInteropHelper wih = new WindowInteropHelper(connectionPathWindow);
-            wih.Owner = MainWindowWrapper.GetMainWindow().Handle;
+            new WindowInteropHelper(connectionPathWindow).Owner = MainWindowWrapper.GetMainWindow().Handle;
             connectionPathWindow.ShowModal();
         }
 

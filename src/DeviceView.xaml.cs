@@ -172,8 +172,7 @@ namespace TELVEVIO.CCW.Micro800DeviceView
         ///</summary>
         private void DeviceViewExpander_OnLoaded(object sender, RoutedEventArgs e)
         {
-            bool isExpanded = DeviceHeaderUserControl.ShowDeviceGraphics;
-            DeviceViewExpander.IsExpanded = isExpanded;
+            DeviceViewExpander.IsExpanded = DeviceHeaderUserControl.ShowDeviceGraphics;
             // Start sizing to fill and configuration pane with graphics pane collapsed
             GraphicRow.Height = new GridLength(1, DeviceViewExpander.IsExpanded ? GridUnitType.Star : GridUnitType.Auto);
         }
