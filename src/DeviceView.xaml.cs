@@ -2,13 +2,11 @@ using System;
 using System.Windows;
 using System.Windows.Media;
 using FenlevioAutomation.ConnectedComponentsWorkbench.Micro800DeviceDetailsWinFormGUI;
-using System.Windows.Forms.Integration;
 using System.Diagnostics.CodeAnalysis;
 using System.Windows.Controls;
 using System.Windows.Data;
 using System.Globalization;
 using System.Linq;
-using System.CodeDom.Compiler;
 
 namespace TELVEVIO.CCW.Micro800DeviceView
 {
@@ -202,7 +200,7 @@ namespace TELVEVIO.CCW.Micro800DeviceView
         private Color DEFAULT_COLOR = (Color)ColorConverter.ConvertFromString("#D3D3D3");
         private Color SELECTED_COLOR = (Color)ColorConverter.ConvertFromString("#52D468");
 
-        public object Convert(object[] values, Type targetType, object parameter, System.Globalization.CultureInfo culture)
+        public object Convert(object[] values, Type targetType, object parameter, CultureInfo culture)
         {
             if (values != null && values.Count() > 1)
             {
@@ -221,11 +219,11 @@ namespace TELVEVIO.CCW.Micro800DeviceView
 
         private object ColorOrBrush(Color c, Type targetType)
         {
-            if (targetType == typeof(System.Windows.Media.Color))
+            if (targetType == typeof(Color))
             {
                 return c;
             }
-            else if (targetType == typeof(System.Windows.Media.Brush))
+            else if (targetType == typeof(Brush))
             {
                 return new SolidColorBrush(c);
             }
